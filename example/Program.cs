@@ -1,41 +1,34 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
 
 Application.platform = RuntimePlatform.Android;
 var menu = Scenes.Menu ();
-Application.RunFrame ();
+Application.RunFrames ();
 foreach (var click in new Action[] { menu.Rightbutton, menu.Rightbutton, menu.Rightbutton, menu.Leftbutton }) {
 	click ();
-	Console.WriteLine ("shown: " + Array.Find (menu.Vehicles, v => v.gameObject.activeSelf).gameObject.name);
+	Console.WriteLine ("shown: vehicle " + Array.FindIndex (menu.Vehicles, v => v.gameObject.activeSelf));
 }
 menu.SelectButton ();
-Console.WriteLine ($"myCar {PlayerPrefs.GetInt ("myCar")}, loading shown {menu.Loading.activeSelf}, level {Application.loadedLevel}");
+Console.WriteLine ($"myCar {PlayerPrefs.GetInt ("myCar")}, level {Application.loadedLevel}");
 
-var (zone, controls) = Scenes.Parking ();
-var trailer = GameObject.Find ("trailer");
-Application.RunFrame ();
-zone.gameObject.SendMessage ("OnTriggerEnter", trailer.GetComponent<Collider> ());
-for (int i = 0; i < 50; i++) {
-	Application.RunFrame ();
+var (zone, trailer, controls) = Scenes.Parking ();
+Application.RunFrames ();
+foreach (var (message, frames) in new[] { ("OnTriggerEnter", 50), ("OnTriggerExit", 1), ("OnTriggerEnter", 0) }) {
+	zone.gameObject.SendMessage (message, trailer.GetComponent<Collider> ());
+	Application.RunFrames (frames);
+	Console.WriteLine ($"{message}: gauge {zone.parkingimage.fillAmount}");
 }
-Console.WriteLine ($"gauge {zone.parkingimage.fillAmount}, trailer leaves the zone");
-zone.gameObject.SendMessage ("OnTriggerExit", trailer.GetComponent<Collider> ());
-Application.RunFrame ();
-zone.gameObject.SendMessage ("OnTriggerEnter", trailer.GetComponent<Collider> ());
-for (int frame = 1; !GameController.IsGameOver; frame++) {
-	Application.RunFrame ();
-	if (frame % 30 == 0) {
-		Console.WriteLine ($"t {Time.time:0.0}: gauge {zone.parkingimage.fillAmount}, parked {zone.parked}, mixer {zone.mixtureUnit.transform.localEulerAngles.x}, controls {controls.activeSelf}, pour {zone.concreteFall.activeSelf}");
-	}
+while (!GameController.IsGameOver) {
+	Application.RunFrames (30);
+	Console.WriteLine ($"t {Time.time:0.0}: gauge {zone.parkingimage.fillAmount}, parked {zone.parked}, mixer {zone.mixtureUnit.transform.localEulerAngles.x}, controls {controls.activeSelf}, pour {zone.concreteFall.activeSelf}");
 }
 var follow = GameObject.Find ("Main Camera").GetComponent<SmoothFollow> ();
-Console.WriteLine ($"camera distance {follow.distance}, height {follow.height}; truck frozen {GameObject.FindWithTag ("Truck").GetComponent<Rigidbody> ().isKinematic}; trailer centre of mass {trailer.GetComponent<Rigidbody> ().centerOfMass}; game over {GameController.IsGameOver}");
+Console.WriteLine ($"camera {follow.distance}/{follow.height}, truck frozen {GameObject.FindWithTag ("Truck").GetComponent<Rigidbody> ().isKinematic}, centre of mass y {trailer.center.y}, game over {GameController.IsGameOver}");
 
 Screen.width = 1280;
 Screen.height = 720;
 Input.keyDown = KeyCode.Escape;
-Console.WriteLine ($"(400, 240) on 1280x720: ({Utils.getX (400)}, {Utils.getY (240)}); back key pressed {new Utils ().isBackKeyPressed ()}");
+Console.WriteLine ($"(400, 240) on 1280x720: ({Utils.getX (400)}, {Utils.getY (240)}), back key {new Utils ().isBackKeyPressed ()}");
 
 public static class Scenes
 {
@@ -55,31 +48,24 @@ public static class Scenes
 		return menu;
 	}
 
-	public static (TrailerParking zone, GameObject controls) Parking ()
+	public static (TrailerParking zone, TrailerScript trailer, GameObject controls) Parking ()
 	{
 		Application.LoadLevel (1);
-		var camera = new GameObject ("Main Camera");
-		camera.AddComponent<SmoothFollow> ();
-		camera.AddComponent<GameController> ();
-		var controls = new GameObject ("controls");
-		var truck = new GameObject ("truck", "Truck");
-		truck.AddComponent<Rigidbody> ();
-		truck.AddComponent<EVP.VehicleStandardInput> ();
-		var trailer = new GameObject ("trailer", "Trailer");
-		trailer.AddComponent<Rigidbody> ();
-		trailer.AddComponent<Collider> ();
-		var wheels = trailer.AddComponent<TrailerScript> ();
-		wheels.wheelColider = new GameObject ("wheel");
-		wheels.wheelColider.transform.localRotation = new Quaternion { z = 0.6f, w = 0.8f };
-		wheels.wheeldata = new TrailerScript.WheelData[2];
+		new GameObject ("Main Camera").AddComponent<SmoothFollow> ().gameObject.AddComponent<GameController> ();
+		new GameObject ("truck", "Truck").AddComponent<Rigidbody> ().gameObject.AddComponent<EVP.VehicleStandardInput> ();
+		var trailer = new GameObject ("trailer", "Trailer").AddComponent<TrailerScript> ();
+		trailer.gameObject.AddComponent<Rigidbody> ().gameObject.AddComponent<Collider> ();
+		trailer.wheelColider = new GameObject ("wheel");
+		trailer.wheelColider.transform.localRotation = new Quaternion { z = 0.6f, w = 0.8f };
+		trailer.wheeldata = new TrailerScript.WheelData[2];
 		for (int i = 0; i < 2; i++) {
-			wheels.wheeldata[i] = new TrailerScript.WheelData { wheelCollider = new GameObject ("wheel collider").AddComponent<WheelCollider> (), Wheelmesh = new GameObject ("wheel mesh").transform };
+			trailer.wheeldata[i] = new TrailerScript.WheelData { wheelCollider = new GameObject ("wheel collider").AddComponent<WheelCollider> (), Wheelmesh = new GameObject ("wheel mesh").transform };
 		}
 		var zone = new GameObject ("parking zone").AddComponent<TrailerParking> ();
-		zone.parkingimage = new GameObject ("gauge").AddComponent<Image> ();
+		zone.parkingimage = new GameObject ("gauge").AddComponent<UnityEngine.UI.Image> ();
 		zone.mixtureUnit = new GameObject ("mixer");
 		zone.concreteFall = new GameObject ("concrete");
 		zone.concreteFall.SetActive (false);
-		return (zone, controls);
+		return (zone, trailer, new GameObject ("controls"));
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-ins for outside assets: Standard Assets' SmoothFollow, the vehicle physics asset's driver input, the game's Leadbolt ad wrapper (shows no ad).
+// Stand-ins for outside code: Unity's UI Image, Standard Assets' SmoothFollow, the vehicle physics asset's input, the game's ad wrapper.
 using System;
 using UnityEngine;
 
@@ -16,8 +16,16 @@ namespace EVP
 {
 	public class VehicleStandardInput : MonoBehaviour
 	{
-		public float steer, throttle, brake;
+		public float steer, throttle;
 
-		public void Reset () => steer = throttle = brake = 0;
+		public void Reset () => steer = throttle = 0;
+	}
+}
+
+namespace UnityEngine.UI
+{
+	public class Image : Component
+	{
+		public float fillAmount;
 	}
 }
