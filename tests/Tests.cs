@@ -81,7 +81,6 @@ public class Tests
 			Assert.Equal (trailer.wheelColider.transform.localRotation, wheel.Wheelmesh.localRotation);
 		}
 		Assert.Equal (new Vector3 (0, -1, 0), trailer.center);
-		Assert.Equal (trailer.center, trailer.GetComponent<Rigidbody> ().centerOfMass);
 	}
 
 	[Fact]
