@@ -6,7 +6,7 @@ public class TrailerParking : MonoBehaviour
 	public bool IsGameOver = false;
 	public Image parkingimage;
 	RaycastHit hit;
-	bool temp;
+	bool inZone;
 	public bool parked;
 	public bool Gameover;
 	float rotaionValue;
@@ -25,7 +25,7 @@ public class TrailerParking : MonoBehaviour
 	{
 		mainCam = GameObject.Find ("Main Camera");
 		controls = GameObject.Find ("controls");
-		temp = false;
+		inZone = false;
 		missionComplete = false;
 		done = false;
 		disapper = false;
@@ -61,7 +61,7 @@ public class TrailerParking : MonoBehaviour
 
 		}
 		if (!GameController.IsGameOver && !GameController.IsGamePaused && !parked) {
-			if (temp == true) {
+			if (inZone) {
 				
 				// The gauge is clamped before each 0.01 step, so about 100 frames inside the zone
 				// fill it.
@@ -107,14 +107,14 @@ public class TrailerParking : MonoBehaviour
 	void OnTriggerEnter (Collider entered)
 	{
 		if (entered.tag == "Trailer") {
-			temp = true;
+			inZone = true;
 		}
 	}
 
 	void OnTriggerExit (Collider entered)
 	{
 		if (entered.tag == "Trailer") {
-			temp = false;
+			inZone = false;
 		}
 	}
 
