@@ -9,7 +9,7 @@ public class TrailerParking : MonoBehaviour
 	bool inZone;
 	public bool parked;
 	public bool Gameover;
-	float rotaionValue;
+	float rotationValue;
 
 	public GameObject mixtureUnit;
 	public GameObject concreteFall;
@@ -34,11 +34,11 @@ public class TrailerParking : MonoBehaviour
 
 	void Update ()
 	{
-		// rotaionValue starts at 0 and drops 0.2 per frame, so the mixer tilts for about 61 frames
+		// rotationValue starts at 0 and drops 0.2 per frame, so the mixer tilts for about 61 frames
 		// until it passes -12. After that, the else branch runs every frame.
-		if (rotaionValue >= -12 && parked) {
-			rotaionValue -= 0.2f;
-			mixtureUnit.transform.localEulerAngles = new Vector3 (rotaionValue, 0, 0);
+		if (rotationValue >= -12 && parked) {
+			rotationValue -= 0.2f;
+			mixtureUnit.transform.localEulerAngles = new Vector3 (rotationValue, 0, 0);
 
 		} else {
 			if (parked) {
