@@ -18,7 +18,7 @@ public class TrailerParking : MonoBehaviour
 	GameObject mainCam;
 	GameObject vehicle;
 	bool done;
-	bool disapper;
+	bool controlsHidden;
 	GameObject controls;
 
 	void Start ()
@@ -28,7 +28,7 @@ public class TrailerParking : MonoBehaviour
 		inZone = false;
 		missionComplete = false;
 		done = false;
-		disapper = false;
+		controlsHidden = false;
 		Invoke ("getVehicle",1f);
 	}
 
@@ -45,9 +45,9 @@ public class TrailerParking : MonoBehaviour
 
 				// Hiding the controls and starting the pour must happen only once, so the flag
 				// stops this block from repeating on later frames.
-				if (!disapper) {
+				if (!controlsHidden) {
 					controls.SetActive (false);
-					disapper=true;
+					controlsHidden=true;
 					concreteFall.SetActive (true);
 				}
 				mainCam.GetComponent<SmoothFollow> ().distance = 25;
