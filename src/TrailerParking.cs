@@ -111,9 +111,9 @@ public class TrailerParking : MonoBehaviour
 		}
 	}
 
-	void OnTriggerExit (Collider entered)
+	void OnTriggerExit (Collider exited)
 	{
-		if (entered.tag == "Trailer") {
+		if (exited.tag == "Trailer") {
 			inZone = false;
 		}
 	}
